@@ -1,0 +1,7 @@
+using CSW.CSWSystem.Interfaces;
+
+namespace SELDETIX.Modules.S5LANEDI.Interfaces;
+
+public interface IS5LANEDIStarterCatalog : IS5Catalog
+{
+}

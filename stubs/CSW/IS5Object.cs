@@ -1,0 +1,8 @@
+// Stand-in for the host framework (CSW), written for this module; see README.
+
+namespace CSW.CSWSystem.Interfaces;
+
+public interface IS5Object
+{
+  System.Guid ID { get; }
+}

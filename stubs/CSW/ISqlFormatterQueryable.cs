@@ -1,0 +1,7 @@
+// Stand-in for the host framework (CSW), written for this module; see README.
+
+namespace CSW.CSWSystem.Interfaces.Sql;
+
+public interface ISqlFormatterQueryable
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for the host framework (CSW), written for this module; see README.
+namespace CSW.CSWSystem;
+
+public class S5Agenda : S5Object
+{
+}

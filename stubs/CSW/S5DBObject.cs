@@ -1,0 +1,11 @@
+// Stand-in for the host framework (CSW), written for this module; see README.
+using CSW.CSWSystem.Interfaces;
+
+namespace CSW.CSWSystem;
+
+public class S5DBObject : IS5DBObject
+{
+  public S5DBObject(IS5Module module)
+  {
+  }
+}

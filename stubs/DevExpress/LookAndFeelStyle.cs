@@ -1,0 +1,7 @@
+// Stand-in for DevExpress WinForms, written for this module; see README.
+namespace DevExpress.LookAndFeel;
+
+public enum LookAndFeelStyle
+{
+  Style3D
+}
