@@ -140,6 +140,7 @@ namespace SELDETIX.Modules.BRATEREN
     /// </summary>
     public S5LANEDIStarterListForm() : base()
 		{
+      InitializeComponent();
 		}
 
     /// <summary>
@@ -155,13 +156,13 @@ namespace SELDETIX.Modules.BRATEREN
       // The handlers are static. The owning list form travels in Tag and is read back by both
       // handlers, so Tag must hold a ListForm.
       asDefImport.Tag = parentListForm;
-      asDefImport.Click += new EventHandler(ExecuteExport);
+      asDefImport.Click += new EventHandler(ExecuteImport);
       toolStrip.Items.Add(asDefImport);
 
       ToolStripButton asDefExport = new ToolStripButton(StringsSS5.XMLDEFEXPORT_S505, StartResources.asDefExport);
       asDefExport.Name = "TSBAsDefExportLAN";
       asDefExport.Tag = parentListForm;
-      asDefExport.Click += new EventHandler(ExecuteImport);
+      asDefExport.Click += new EventHandler(ExecuteExport);
       toolStrip.Items.Add(asDefExport);
     }
 
