@@ -73,9 +73,9 @@ public class S5LANEDIChoiceDefForm : CardForm
         dataGridView.AutoGenerateColumns = false;
         dataGridView.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         dataGridView.DataSource = bindingSource;
-        // Find returns -1 when no row has this DefinitionID. The grid then keeps its first row
+        // Find returns -1 when no row has this ID. The grid then keeps its first row
         // current.
-        int position = bindingSource.Find(@"DefinitionID", SelectedID);
+        int position = bindingSource.Find(@"ID", SelectedID);
         if (position >= 0) bindingSource.Position = position;
 
         dataGridView.Select();
@@ -83,8 +83,8 @@ public class S5LANEDIChoiceDefForm : CardForm
 
     public override int ApplyNewValues()
     {
-        // Needs a current row, and the table must have a Guid "DefinitionID" column.
-        SelectedID = (Guid)((DataRowView)bindingSource.Current).Row["DefinitionID"];
+        // Needs a current row, and the table must have a Guid "ID" column.
+        SelectedID = (Guid)((DataRowView)bindingSource.Current).Row["ID"];
         return 0;
     }
 
@@ -217,7 +217,7 @@ public class S5LANEDIChoiceDefForm : CardForm
         // 
         // colName
         // 
-        colName.DataPropertyName = "Name";
+        colName.DataPropertyName = "Nazev";
         colName.HeaderText = "Název";
         colName.Name = "Name";
         colName.ReadOnly = true;
