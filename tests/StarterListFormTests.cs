@@ -53,7 +53,7 @@ public class StarterListFormTests : IDisposable
     /// Clicks a button and hands each modal window that opens meanwhile to answer; returns their
     /// captions.
     /// </summary>
-    internal static List<string> Click(ToolStripItem button, Action<Form> answer)
+    private static List<string> Click(ToolStripItem button, Action<Form> answer)
     {
         List<Form> dialogs = new();
         using Timer timer = new() { Interval = 100 };
@@ -69,7 +69,7 @@ public class StarterListFormTests : IDisposable
         return dialogs.Select(dialog => dialog.Text).ToList();
     }
 
-    internal static void PressEnter(Form chooser)
+    private static void PressEnter(Form chooser)
     {
         DataGridView grid = (DataGridView)chooser.Controls.Find("dataGridView", true)[0];
         typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyPressEventArgs('\r') });

@@ -6,8 +6,8 @@ using DevExpress.XtraEditors;
 namespace CSW.CSWSystemUI;
 
 /// <summary>
-/// The host's card window: a toolbar with its menu items above tab pages, the first holding panelContent.
-/// OK applies the new values and closes the dialog when that succeeds; Back closes it.
+/// The host's card window: a toolbar with its menu items above tab pages, the first holding
+/// panelContent. OK applies the new values and closes the dialog when that succeeds; Back closes it.
 /// </summary>
 public class CardForm : XtraForm
 {
