@@ -26,7 +26,7 @@ public class ChoiceDefFormTests
         definitions.Rows.Add(Guid.NewGuid(), "Druhá");
         using S5LANEDIChoiceDefForm form = new(definitions, Guid.NewGuid());
         form.Show();
-        DataGridView grid = (DataGridView)form.Controls.Find("dataGridView", true)[0];
+        DataGridView grid = StarterListFormTests.Grid(form);
         Assert.Equal(0, grid.CurrentRow.Index);
 
         DoubleClick(form, -1);

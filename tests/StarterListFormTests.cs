@@ -21,16 +21,18 @@ namespace SELDETIX.Tests;
 public class StarterListFormTests : IDisposable
 {
     private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+    private readonly string exportFile;
     private readonly S5LANEDIStarterListForm form;
     private readonly TreeList tree;
 
     public StarterListFormTests()
     {
         Directory.CreateDirectory(folder);
+        exportFile = Path.Combine(folder, "export.xml");
         S5Application.Instance.Open(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.xml"));
         foreach (string table in new[] { "XMLExport", "XMLImport" })
             foreach (DataRow row in Table(table).Rows)
-                row["ExtFileName"] = Path.Combine(folder, "export.xml");
+                row["ExtFileName"] = exportFile;
         form = new() { ListObject = new S5LANEDIStarterList(), ObjectName = nameof(S5LANEDIStarter) };
         S5LANEDIStarterListForm.CreateCustomButtonsForParent(form, form.toolStrip, form.CatalogMenuStrip);
         form.Show();
@@ -43,11 +45,17 @@ public class StarterListFormTests : IDisposable
         Directory.Delete(folder, true);
     }
 
+    private ToolStripItem ExportButton => form.toolStrip.Items["TSBAsDefExportLAN"];
+
+    private ToolStripItem ImportButton => form.toolStrip.Items["TSBAsDefImportLAN"];
+
+    internal static DataGridView Grid(Form chooser) => (DataGridView)chooser.Controls.Find("dataGridView", true)[0];
+
     private static DataTable Table(string name) => S5Application.Instance.Data.Tables[name];
 
     private static string StarterID(int index) => (string)Table("S5LANEDIStarter").Rows[index]["ID"];
 
-    private string ExportedID() => (string)System.Xml.Linq.XElement.Load(Path.Combine(folder, "export.xml")).Element("ID");
+    private string ExportedID() => (string)System.Xml.Linq.XElement.Load(exportFile).Element("ID");
 
     /// <summary>
     /// Clicks a button and hands each modal window that opens meanwhile to answer; returns their
@@ -71,8 +79,7 @@ public class StarterListFormTests : IDisposable
 
     private static void PressEnter(Form chooser)
     {
-        DataGridView grid = (DataGridView)chooser.Controls.Find("dataGridView", true)[0];
-        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyPressEventArgs('\r') });
+        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Grid(chooser), new object[] { new KeyPressEventArgs('\r') });
     }
 
     [Fact]
@@ -80,7 +87,7 @@ public class StarterListFormTests : IDisposable
     {
         Assert.Equal(Table("S5LANEDIStarter").Rows.Cast<DataRow>().Select(row => row["Nazev"]), tree.Nodes.Cast<TreeNode>().Select(node => node.Text));
         Assert.Single(tree.SelectImageList.Images);
-        ToolStripItem import = form.toolStrip.Items["TSBAsDefImportLAN"], export = form.toolStrip.Items["TSBAsDefExportLAN"];
+        ToolStripItem import = ImportButton, export = ExportButton;
         Assert.Equal(("Import dle definice", "Export dle definice"), (import.Text, export.Text));
         Assert.NotNull(import.Image);
         Assert.NotNull(export.Image);
@@ -92,7 +99,7 @@ public class StarterListFormTests : IDisposable
         Table("XMLExport").Rows.RemoveAt(1);
         tree.SelectedNode = tree.Nodes[1];
 
-        Assert.Empty(Click(form.toolStrip.Items["TSBAsDefExportLAN"], dialog => dialog.Close()));
+        Assert.Empty(Click(ExportButton, dialog => dialog.Close()));
 
         Assert.Equal(StarterID(1), ExportedID());
         string[] info = File.ReadAllLines(Path.Combine(folder, "LANEDI.START"), Encoding.GetEncoding(1250));
@@ -109,7 +116,7 @@ public class StarterListFormTests : IDisposable
         tree.Nodes[0].Checked = true;
         tree.Nodes[2].Checked = true;
 
-        Click(form.toolStrip.Items["TSBAsDefExportLAN"], dialog => dialog.Close());
+        Click(ExportButton, dialog => dialog.Close());
 
         Assert.Equal(StarterID(2), ExportedID());
     }
@@ -118,25 +125,25 @@ public class StarterListFormTests : IDisposable
     public void ChooserOffersTheMatchingDefinitionsAndPreselectsTheLastUsed()
     {
         List<string> offered = new();
-        Click(form.toolStrip.Items["TSBAsDefExportLAN"], chooser =>
+        Click(ExportButton, chooser =>
         {
-            DataGridView grid = (DataGridView)chooser.Controls.Find("dataGridView", true)[0];
+            DataGridView grid = Grid(chooser);
             offered.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[0].Value));
             grid.CurrentCell = grid.Rows[1].Cells[0];
             PressEnter(chooser);
         });
         Assert.Equal(new[] { "EDI objednávky", "EDI faktury" }, offered);
-        Assert.True(File.Exists(Path.Combine(folder, "export.xml")));
-        File.Delete(Path.Combine(folder, "export.xml"));
+        Assert.True(File.Exists(exportFile));
+        File.Delete(exportFile);
 
         int preselected = -1;
-        Click(form.toolStrip.Items["TSBAsDefExportLAN"], chooser =>
+        Click(ExportButton, chooser =>
         {
-            preselected = ((DataGridView)chooser.Controls.Find("dataGridView", true)[0]).CurrentRow.Index;
+            preselected = Grid(chooser).CurrentRow.Index;
             chooser.Close();
         });
         Assert.Equal(1, preselected);
-        Assert.False(File.Exists(Path.Combine(folder, "export.xml")));
+        Assert.False(File.Exists(exportFile));
     }
 
     [Fact]
@@ -145,7 +152,7 @@ public class StarterListFormTests : IDisposable
         Table("XMLExport").Rows.RemoveAt(1);
         Table("XMLExport").Rows[0]["ExtFileName"] = Path.Combine(folder, "missing", "export.xml");
 
-        Assert.Equal(new[] { "Informace" }, Click(form.toolStrip.Items["TSBAsDefExportLAN"], dialog => dialog.Close()));
+        Assert.Equal(new[] { "Informace" }, Click(ExportButton, dialog => dialog.Close()));
 
         Assert.Empty(Directory.GetFiles(folder));
     }
@@ -154,9 +161,9 @@ public class StarterListFormTests : IDisposable
     public void ImportsTheObjectOfAnyOfTheDefinitionsObjects()
     {
         new System.Xml.Linq.XElement("S5LANEDIStarter", new System.Xml.Linq.XElement("ID", "5ba7e000-0000-4000-8000-000000000009"), new System.Xml.Linq.XElement("Nazev", "Nové"))
-            .Save(Path.Combine(folder, "export.xml"));
+            .Save(exportFile);
 
-        Assert.Empty(Click(form.toolStrip.Items["TSBAsDefImportLAN"], dialog => dialog.Close()));
+        Assert.Empty(Click(ImportButton, dialog => dialog.Close()));
 
         Assert.Equal("Nové", Table("S5LANEDIStarter").Rows[3]["Nazev"]);
     }
@@ -166,8 +173,8 @@ public class StarterListFormTests : IDisposable
     {
         form.ObjectName = "Sklad";
 
-        Assert.Equal(new[] { "Informace" }, Click(form.toolStrip.Items["TSBAsDefExportLAN"], dialog => dialog.Close()));
-        Assert.Equal(new[] { "Informace" }, Click(form.toolStrip.Items["TSBAsDefImportLAN"], dialog => dialog.Close()));
+        Assert.Equal(new[] { "Informace" }, Click(ExportButton, dialog => dialog.Close()));
+        Assert.Equal(new[] { "Informace" }, Click(ImportButton, dialog => dialog.Close()));
 
         Assert.Empty(Directory.GetFiles(folder));
     }

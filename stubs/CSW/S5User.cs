@@ -13,11 +13,13 @@ public class S5User : S5Object
 
   public Guid ReadGuidSetting(string section, string key, Guid agendaID, Guid defaultValue)
   {
-    return settings.TryGetValue(section + "/" + key + "/" + agendaID, out Guid value) ? value : defaultValue;
+    return settings.TryGetValue(Key(section, key, agendaID), out Guid value) ? value : defaultValue;
   }
 
   public void WriteGuidSetting(string section, string key, Guid agendaID, Guid value)
   {
-    settings[section + "/" + key + "/" + agendaID] = value;
+    settings[Key(section, key, agendaID)] = value;
   }
+
+  private static string Key(string section, string key, Guid agendaID) => section + "/" + key + "/" + agendaID;
 }
