@@ -124,6 +124,10 @@ public class StarterListFormTests : IDisposable
     [Fact]
     public void ChooserOffersTheMatchingDefinitionsAndPreselectsTheLastUsed()
     {
+        DataRow firstObject = Table("XMLExportData").NewRow();
+        firstObject["Parent_ID"] = Table("XMLExport").Rows[0]["ID"];
+        firstObject["ObjName"] = "Firma";
+        Table("XMLExportData").Rows.InsertAt(firstObject, 0);
         List<string> offered = new();
         Click(ExportButton, chooser =>
         {

@@ -200,14 +200,19 @@ namespace SELDETIX.Modules.BRATEREN
         // to match at all.
         if (kod.ToUpper().StartsWith(StringsSS5.XMLEXPORTDEFINITIONCODE_S503) || kod.ToUpper().StartsWith(StringsSS5.XMLEXPORTDEFINITIONCODE_S505))
         {
-          // Only the current item of ObjectList is compared, with no MoveFirst before it; the
-          // object name match ignores case.
-          if ((((exportList.Item() as XMLExport).ObjectList).Item() is XMLExportData) && ((((exportList.Item() as XMLExport).ObjectList).Item() as XMLExportData).ObjName.ToLower() == parentForm.ObjectName.ToLower()))
+          // Every object of the definition is scanned from the first; the object name match
+          // ignores case, and the break lists a definition at most once.
+          IXMLExportDataList objectList = (exportList.Item() as XMLExport).ObjectList;
+          for (objectList.MoveFirst(); !objectList.EOF; objectList.MoveNext())
           {
-            System.Data.DataRow rw = DT.NewRow();
-            rw["ID"] = (exportList.Item() as XMLExport).ID;
-            rw["Nazev"] = (exportList.Item() as XMLExport).Nazev;
-            DT.Rows.Add(rw);
+            if ((objectList.Item() is XMLExportData) && ((objectList.Item() as XMLExportData).ObjName.ToLower() == parentForm.ObjectName.ToLower()))
+            {
+              System.Data.DataRow rw = DT.NewRow();
+              rw["ID"] = (exportList.Item() as XMLExport).ID;
+              rw["Nazev"] = (exportList.Item() as XMLExport).Nazev;
+              DT.Rows.Add(rw);
+              break;
+            }
           }
         }
         exportList.MoveNext();
@@ -433,8 +438,8 @@ namespace SELDETIX.Modules.BRATEREN
         string kod = ((importList.Item() as XMLImport).Kod);
         if (kod.ToUpper().StartsWith(StringsSS5.XMLEXPORTDEFINITIONCODE_S503) || kod.ToUpper().StartsWith(StringsSS5.XMLEXPORTDEFINITIONCODE_S505))
         {
-          // Unlike the export list, every object of the definition is scanned here; the break
-          // stops at the first match, so a definition is listed at most once.
+          // As for the export list, every object of the definition is scanned; the break stops at
+          // the first match, so a definition is listed at most once.
           if (((importList.Item() as XMLImport).ObjectList.Item() is XMLImportData))
           {
             IXMLImportDataList objectList = (importList.Item() as XMLImport).ObjectList;
