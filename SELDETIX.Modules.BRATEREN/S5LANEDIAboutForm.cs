@@ -39,7 +39,7 @@ public class S5LANEDIAboutForm : CardForm
         tsbHelp.Visible = false;
         biBack.Text = @"Zavřít";
 
-        lblVersion.Text = string.Format("Verze: {0}", GetAssemblyFileVersion());
+        lblVersion.Text = string.Format("Verze: {0}", GetAssemblyVersion());
         // The licence file is read from the same folder as the DLL. If it is missing, the
         // StreamReader constructor throws and StartForm stops with the version already shown.
         string filename = GetS5SystemUIFolderPath() + @"LICENSE.txt";
@@ -57,10 +57,9 @@ public class S5LANEDIAboutForm : CardForm
     #region Private methods
 
     /// версия S5SystemUI.dll
-    private string GetAssemblyFileVersion()
+    private string GetAssemblyVersion()
     {
-        // Shows the assembly version from the assembly name, not a file version attribute, even
-        // though the method name says so.
+        // The assembly version from the assembly name, not a file version attribute.
         return Assembly
             .LoadFile(GetS5SystemUIFolderPath() + @"S5SystemUI.dll")
             .GetName().Version!.ToString();

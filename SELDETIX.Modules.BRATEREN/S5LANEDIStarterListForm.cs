@@ -364,12 +364,12 @@ namespace SELDETIX.Modules.BRATEREN
     /// <summary>
     /// Vrací jméno cesty souboru
     /// </summary>
-    /// <param name="yyy">Cesta souboru</param>
+    /// <param name="filePath">Cesta souboru</param>
     /// <returns>Název cesty souboru</returns>
-    private static string GetFilePathName(string yyy)
+    private static string GetFilePathName(string filePath)
     {
       // Only the directory part of the external file name is used; the file itself need not exist.
-      System.IO.FileInfo fi = new System.IO.FileInfo(yyy);
+      System.IO.FileInfo fi = new System.IO.FileInfo(filePath);
       return fi.DirectoryName;
     }
 
