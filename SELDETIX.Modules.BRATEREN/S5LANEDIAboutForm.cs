@@ -43,13 +43,10 @@ public class S5LANEDIAboutForm : CardForm
         // The licence file is read from the same folder as the DLL. If it is missing, the
         // StreamReader constructor throws and StartForm stops with the version already shown.
         string filename = GetS5SystemUIFolderPath() + @"LICENSE.txt";
-        // получить кодировку
-        Encoding enc = Encoding.UTF8;
         // создать ридер с определенной кодировкой
-        StreamReader reader = new(filename, enc);
-        StringBuilder text = new(reader.ReadToEnd());
+        StreamReader reader = new(filename, Encoding.UTF8);
+        textBoxLicense.Text = reader.ReadToEnd();
         reader.Close();
-        textBoxLicense.Text = text.ToString();
     }
 
     #endregion

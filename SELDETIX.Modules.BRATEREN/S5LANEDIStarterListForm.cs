@@ -172,7 +172,7 @@ namespace SELDETIX.Modules.BRATEREN
     /// Vstupní bod funkce pro vyvolání definice exportu
     /// </summary>
     /// <param name="sender">Odesilatel</param>
-    /// <param name="e">Arogumentz</param>
+    /// <param name="e">Argumenty</param>
     private static void ExecuteExport(object sender, EventArgs e)
     {
       //Zobraz prubeh
@@ -233,7 +233,7 @@ namespace SELDETIX.Modules.BRATEREN
           MessageBoxEx.ShowDialogEx(string.Format(StringsSS5.XMLEXPORTDEFINOTTODATA, parentForm.ObjectName), StringsSS5.MESSAGEINFO,
             MessageBoxButtons.OK, MessageBoxIcon.Hand);
           return;
-        case 1: // Nalezeno pouze jedno nastaveni, provedu jeho exports
+        case 1: // Nalezeno pouze jedno nastaveni, provedu jeho export
           lastID = (System.Guid)DT.Rows[0]["ID"];
           break;
         default: // Nalezeno více nastavení, necham uživatele vybrat
@@ -329,8 +329,7 @@ namespace SELDETIX.Modules.BRATEREN
       // the export goes ahead without it.
       if (string.IsNullOrEmpty(exportDef.ExtFileName))
       {
-        bResult = true;
-        return bResult;
+        return true;
       }
 
       // The info file goes into the folder of the export's external file. The same path is used
